@@ -52,7 +52,7 @@ while ((line = Console.ReadLine()) != null)
     else if (line == "skill 1" || line == "skill 2")
         skill.Clicked(line == "skill 1" ? 1 : 2);
     else if (words[0] == "play")
-        SoundManagerScript.instace.Play(name);
+        SoundManagerScript.instance.Play(name);
     else if (words[0] == "goto")
         levelControl.GotoPage(name);
     else if (words[0] == "wait" && float.TryParse(name, out float seconds))

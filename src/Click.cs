@@ -15,6 +15,6 @@ public class Click : MonoBehaviour {
     {
         gold += goldperclick;
         // Needs the sound manager to have run Start first, or the shared instance is null.
-        SoundManagerScript.instace.audioSrc.PlayOneShot(SoundManagerScript.instace.clickSound, 1f);
+        SoundManagerScript.instance.audioSrc.PlayOneShot(SoundManagerScript.instance.clickSound, 1f);
     }
 }

@@ -14,7 +14,7 @@ public class Click2 : MonoBehaviour {
     public void Clicked()
     {
         // Same shared sound as player one; relies on the manager instance existing.
-        SoundManagerScript.instace.audioSrc.PlayOneShot(SoundManagerScript.instace.clickSound, 1f);
+        SoundManagerScript.instance.audioSrc.PlayOneShot(SoundManagerScript.instance.clickSound, 1f);
         gold2 += goldperclick2;
     }
 }

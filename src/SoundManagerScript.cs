@@ -4,16 +4,16 @@ public class SoundManagerScript : MonoBehaviour {
     public AudioClip clickSound;
     public AudioClip glorySound;
     public AudioSource audioSrc;
-    public static SoundManagerScript instace;
+    public static SoundManagerScript instance;
 
     // Use this for initialization
     void Start () {
 	
         // Only the first instance becomes the shared one; later copies keep their own source but
         // are not reached through it.
-        if (instace == null)
+        if (instance == null)
         {
-            instace = this;
+            instance = this;
         }
         audioSrc = GetComponent<AudioSource>();
     }

@@ -31,7 +31,7 @@ public class countdown : MonoBehaviour {
         // branches from firing again.
         if (timeRemaining <= 0 && timeRemaining >= -1)
         {           
-            SoundManagerScript.instace.audioSrc.PlayOneShot(SoundManagerScript.instace.glorySound, 1f);
+            SoundManagerScript.instance.audioSrc.PlayOneShot(SoundManagerScript.instance.glorySound, 1f);
             if(Gold1.gold > Gold2.gold2)
             {
                 win.SetActive(true);
